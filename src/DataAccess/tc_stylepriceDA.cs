@@ -71,13 +71,7 @@ namespace pos.ClientDataAccess
         /// </summary>
         public bool UpdateDataByDataSet(DataSet data)
         {
-            DataTable table = data.Tables[TableName];
-            return table != null && Transact(() =>
-            {
-                foreach (DataRow row in table.Rows)
-                    if (row.RowState != DataRowState.Deleted)
-                        UpdateRow(TableName, row);
-            });
+            return ForEachRow(data, row => UpdateRow(TableName, row));
         }
 
         /// <summary>

@@ -198,7 +198,11 @@ namespace pos.ClientDataAccess.DABase
             }
         }
 
-        private bool ForEachRow(DataSet data, Action<DataRow> work)
+        /// <summary>
+        /// Runs work on each row of the set's table of this DA in one transaction; false when the
+        /// set has no such table.
+        /// </summary>
+        protected bool ForEachRow(DataSet data, Action<DataRow> work)
         {
             DataTable table = data.Tables[TableName];
             if (table == null)
