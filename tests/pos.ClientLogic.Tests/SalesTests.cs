@@ -1,7 +1,5 @@
 using System;
 using System.Data;
-using Microsoft.Data.Sqlite;
-using pos.ClientDataAccess.DABase;
 using pos.ClientDataModel;
 using Xunit;
 
@@ -154,9 +152,7 @@ namespace pos.ClientLogic.Tests
         public void ReportsSumTheLinesOfCompletedTickets()
         {
             SaveTickets();
-            using (SqliteConnection connection = OleDbHelp.Open())
-            using (SqliteCommand command = new SqliteCommand("INSERT INTO tc_style (style, stylename) VALUES ('A', 'Shirt')", connection))
-                command.ExecuteNonQuery();
+            new tc_styleBL().InsertRow(Row(new tc_styleData(), "style", "A", "stylename", "Shirt"));
             td_saled_dtBL bl = new td_saled_dtBL();
             Assert.Equal("Shirt", bl.GetRetailAddStyleNameData("T1").Tables[0].Rows[0]["stylename"]);
             DataTable sku = bl.GetSkuRecordByDate("2026-12-14", "2026-12-14").Tables[0];
