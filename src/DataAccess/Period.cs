@@ -1,11 +1,20 @@
 namespace pos.ClientDataAccess
 {
     /// <summary>
-    /// The SQL test that a row's begindate-enddate period holds a caller's date, compared at the
-    /// date's precision ("2026-12-14" holds the whole day).
+    /// The SQL tests on dates, each comparing at the precision of the caller's date ("2026-12-14"
+    /// holds the whole day).
     /// </summary>
     internal static class Period
     {
+        /// <summary>
+        /// The condition that the date column is on or after the parameter from and up to and
+        /// including the parameter to, at to's precision.
+        /// </summary>
+        internal static string Between(string column, string from, string to)
+        {
+            return column + " >= " + from + " AND substr(" + column + ", 1, length(" + to + ")) <= " + to;
+        }
+
         /// <summary>
         /// The condition for the parameter named at (such as "@p2").
         /// </summary>

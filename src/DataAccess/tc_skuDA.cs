@@ -11,7 +11,6 @@ namespace pos.ClientDataAccess
     /// </summary>
     public class tc_skuDA : DataAccessBase<tc_skuData>
     {
-        private const string OwnStore = "(SELECT parmvalue FROM sys_parm WHERE parmid = 'storeid')";
         private const string StyleColumns = "k.*, s.stylename, s.year, s.season, s.category, s.brand, s.price";
         private static readonly string[] StyleAttribCodes = { "style", "year", "season", "category", "brand" };
 

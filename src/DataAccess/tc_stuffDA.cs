@@ -4,13 +4,10 @@ using pos.ClientDataModel;
 namespace pos.ClientDataAccess
 {
     /// <summary>
-    /// Data access for the sales staff (tc_stuff). The POS's own store is the sys_parm row
-    /// 'storeid'.
+    /// Data access for the sales staff (tc_stuff).
     /// </summary>
     public class tc_stuffDA : DataAccessBase<tc_stuffData>
     {
-        private const string OwnStore = "(SELECT parmvalue FROM sys_parm WHERE parmid = 'storeid')";
-
         public tc_stuffDA()
         {
         }

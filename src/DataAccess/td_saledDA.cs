@@ -13,7 +13,7 @@ namespace pos.ClientDataAccess
     public class td_saledDA : DataAccessBase<td_saledData>
     {
         private const string Done = "SELECT * FROM td_saled WHERE state IN (0, 2)";
-        private const string Between = " AND billdate >= @p0 AND substr(billdate, 1, length(@p1)) <= @p1";
+        private static readonly string Between = " AND " + Period.Between("billdate", "@p0", "@p1");
         private const string OnDay = " AND substr(billdate, 1, length(@p0)) = @p0";
         private const string Prefixed = " FROM td_saled WHERE substr(refno, 1, length(@p0)) = @p0 AND length(refno) = length(@p0) + @p1";
 

@@ -49,8 +49,8 @@ namespace pos.ClientDataAccess
         {
             return "SELECT p.paywayid, w.payname, SUM(p.amount) AS amount FROM " + table + " p"
                 + " JOIN td_saled s ON s.refno = p.refno LEFT JOIN tc_payway w ON w.paywayid = p.paywayid"
-                + " WHERE s.state IN (" + states + ") AND s.billdate >= @p0"
-                + " AND substr(s.billdate, 1, length(@p1)) <= @p1 AND s.storeid = @p2 GROUP BY p.paywayid ORDER BY p.paywayid";
+                + " WHERE s.state IN (" + states + ") AND " + Period.Between("s.billdate", "@p0", "@p1")
+                + " AND s.storeid = @p2 GROUP BY p.paywayid ORDER BY p.paywayid";
         }
     }
 }

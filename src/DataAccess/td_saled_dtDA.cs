@@ -11,7 +11,7 @@ namespace pos.ClientDataAccess
     public class td_saled_dtDA : DataAccessBase<td_saled_dtData>
     {
         private const string Sold = " FROM td_saled_dt d JOIN td_saled s ON s.refno = d.refno WHERE s.state IN (0, 2)";
-        private const string Between = " AND s.billdate >= @p0 AND substr(s.billdate, 1, length(@p1)) <= @p1";
+        private static readonly string Between = " AND " + Period.Between("s.billdate", "@p0", "@p1");
         private const string Sums = ", SUM(d.qty) AS t_qty, SUM(d.amount) AS t_amount";
 
         public td_saled_dtDA()

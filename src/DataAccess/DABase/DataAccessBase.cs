@@ -15,6 +15,11 @@ namespace pos.ClientDataAccess.DABase
     /// </summary>
     public abstract class DataAccessBase<TData> : IDisposable where TData : DataSet, new()
     {
+        /// <summary>
+        /// The POS's own store id, the sys_parm row 'storeid', as an SQL subquery.
+        /// </summary>
+        protected const string OwnStore = "(SELECT parmvalue FROM sys_parm WHERE parmid = 'storeid')";
+
         private readonly bool ownConnection;
         private SqliteTransaction transaction;
         private string tableName;
