@@ -149,9 +149,7 @@ namespace pos.ClientLogic
         {
             using (pos.ClientDataAccess.tc_posdiscountDA tc_posdiscountDA = new pos.ClientDataAccess.tc_posdiscountDA())
             {
-                // The test argument is not passed on. A fixed empty string goes to the DA in its
-                // place.
-                return tc_posdiscountDA.GetDataByStoreType(store, 1, posid,"");
+                return tc_posdiscountDA.GetDataByStoreType(store, 1, posid,test);
             }
         }
         public pos.ClientDataModel.tc_posdiscountData GetDataMultiPolicy(string store)
@@ -165,7 +163,6 @@ namespace pos.ClientLogic
         {
             using (pos.ClientDataAccess.tc_posdiscountDA tc_posdiscountDA = new pos.ClientDataAccess.tc_posdiscountDA())
             {
-                // Unlike the single-policy overload above, this one passes test through to the DA.
                 return tc_posdiscountDA.GetDataByStoreType(store, 2,posid, test);
             }
         }
@@ -180,8 +177,7 @@ namespace pos.ClientLogic
         {
             using (pos.ClientDataAccess.tc_posdiscountDA tc_posdiscountDA = new pos.ClientDataAccess.tc_posdiscountDA())
             {
-                // Type 3 with posid. The last DA argument is a fixed empty string, as in the
-                // single-policy overload.
+                // Type 3 with posid. The last DA argument is a fixed empty string.
                 return tc_posdiscountDA.GetDataByStoreType(store, 3, posid,"");
             }
         }

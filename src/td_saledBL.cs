@@ -341,6 +341,8 @@ namespace pos.ClientLogic
                             strTemp += "0";
                         strMaxRefno1 = strTemp + iMaxRefno.ToString();
                     }
+                    else
+                        strMaxRefno1 = iMaxRefno.ToString();
                     return prefix + strMaxRefno1.ToString();
                 }
                 else//是第一条单号时
@@ -404,6 +406,8 @@ namespace pos.ClientLogic
                         strTemp += "0";
                     strMaxRefno1 = strTemp + iMaxRefno.ToString();
                 }
+                else
+                    strMaxRefno1 = iMaxRefno.ToString();
                 return prefix + strMaxRefno1.ToString();
             }
         }

@@ -52,7 +52,7 @@ namespace pos.ClientDataAccess
 
         public bool DeleteBillByRefNoYS(string refno)
         {
-            return Transact(() => Delete(refno, "td_saled", "td_saled_dt", "td_saled_dt1ys"));
+            return Transact(() => Delete(refno, "td_saled", "td_saled_dt", "td_saled_dt1", "td_saled_dt1ys"));
         }
 
         private void Delete(string refno, params string[] tables)

@@ -185,7 +185,7 @@ namespace pos.ClientDataAccess
 
         public td_saledData GetDataByTransState(int trans)
         {
-            return Fill("SELECT * FROM td_saled WHERE transstate = @p0 ORDER BY refno", trans);
+            return Fill(Done + " AND transstate = @p0 ORDER BY refno", trans);
         }
 
         public bool UpdateTransState(int trans, string refno)

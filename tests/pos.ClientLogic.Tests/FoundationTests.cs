@@ -67,6 +67,10 @@ namespace pos.ClientLogic.Tests
             Assert.Equal("C01", bl.GetCodeByStoreId("S01"));
             Assert.Null(bl.GetCodeByStoreId("S02"));
             Assert.Equal("Main", bl.GetDataByStoreId("S01").Tables["tc_store"].Rows[0]["storename"]);
+            DataRow row = bl.GetDataByStoreId("S01").Tables["tc_store"].Rows[0];
+            row["storeid"] = "S02";
+            Assert.True(bl.UpdateRow(row));
+            Assert.Equal("C01", bl.GetCodeByStoreId("S02"));
         }
 
         [Fact]

@@ -90,6 +90,8 @@ namespace pos.ClientLogic.Tests
             tc_posdiscountBL bl = new tc_posdiscountBL();
             Assert.Equal(new[] { "P1" }, Col(bl.GetDataSinglePolicy("S01", "2026-12-14"), "flowno"));
             Assert.Empty(Col(bl.GetDataSinglePolicy("S01", "2026-12-15"), "flowno"));
+            Assert.Equal(new[] { "P1" }, Col(bl.GetDataSinglePolicy("S01", "01", "2026-12-14"), "flowno"));
+            Assert.Empty(Col(bl.GetDataSinglePolicy("S01", "01", "2026-12-20"), "flowno"));
             Assert.Equal(new[] { "P2", "P3" }, Col(bl.GetDataMultiPolicy("S01", "01", ""), "flowno"));
             Assert.Equal(new[] { "P2" }, Col(bl.GetDataMultiPolicy("S01", "01", "2026-12-20"), "flowno"));
             Assert.Equal(new[] { "P5" }, Col(bl.GetDataAddSinglePolicy("K1", "S01", "2026-12-20"), "flowno"));

@@ -65,6 +65,7 @@ namespace pos.ClientLogic.Tests
             Assert.True(Save("P2", 3, "2026-12-14 10:00:00"));
             Assert.True(new td_saledBillBL().DeleteBillByRefNoYS("P2"));
             Assert.Empty(new td_saled_dt1ysBL().GetDataAll().Tables[0].Rows);
+            Assert.Empty(new td_saled_dt1BL().GetPayWay("P2").Tables[0].Rows);
         }
 
         [Fact]
@@ -95,6 +96,8 @@ namespace pos.ClientLogic.Tests
             Assert.Equal("S0000042", bl.GetNewLocalRefNo("S", 7));
             Assert.True(bl.InsertRow(Row(new td_saledData(), "refno", "S0000099")));
             Assert.Equal("S0000100", bl.GetNewLocalRefNo("S", 7));
+            Assert.True(bl.InsertRow(Row(new td_saledData(), "refno", "S0999999")));
+            Assert.Equal("S1000000", bl.GetNewLocalRefNo("S", 7));
         }
 
         [Fact]
@@ -104,6 +107,8 @@ namespace pos.ClientLogic.Tests
             Assert.Equal("P00001", bl.GetNewLocalRefNoGen("P", 5));
             Assert.True(bl.InsertRow(Row(new td_saledData(), "refno", "P00001")));
             Assert.Equal("P00002", bl.GetNewLocalRefNoGen("P", 5));
+            Assert.True(bl.InsertRow(Row(new td_saledData(), "refno", "P12345")));
+            Assert.Equal("P12346", bl.GetNewLocalRefNoGen("P", 5));
         }
 
         [Fact]
@@ -125,6 +130,7 @@ namespace pos.ClientLogic.Tests
             Assert.True(bl.UpdateTransState(1, "T2"));
             Assert.Equal("T1", Refnos(bl.GetBillDataToMart(Day14)));
             Assert.Equal("T2", Refnos(bl.GetDataByTransState(1)));
+            Assert.Equal("T1 T3", Refnos(bl.GetDataByTransState(0)));
             Assert.Equal("T1 T3", Refnos(bl.GetTransData()));
             DataRow row = bl.GetDataByRefNo("T1").Tables[0].Rows[0];
             row["t_qty"] = 9;

@@ -243,16 +243,16 @@ namespace pos.ClientDataAccess.DABase
         }
 
         /// <summary>
-        /// Updates the row's table columns in the row with its key.
+        /// Updates the row's table columns, its key among them, in the row with the key it was
+        /// read with.
         /// </summary>
         protected int UpdateRow(string table, DataRow row)
         {
-            List<string> key = SchemaDataSet.KeyOf(table);
             List<string> sets = new List<string>();
             List<object> values = new List<object>();
             foreach (KeyValuePair<string, Type> column in SchemaDataSet.ColumnsOf(table))
             {
-                if (row.Table.Columns.Contains(column.Key) && !key.Contains(column.Key))
+                if (row.Table.Columns.Contains(column.Key))
                 {
                     sets.Add(column.Key + " = @p" + values.Count);
                     values.Add(row[column.Key]);
@@ -262,7 +262,7 @@ namespace pos.ClientDataAccess.DABase
         }
 
         /// <summary>
-        /// Deletes the row with the key of the given row (its original key when it was deleted).
+        /// Deletes the row with the key of the given row (its original key where it has one).
         /// </summary>
         protected int DeleteRow(string table, DataRow row)
         {
@@ -272,7 +272,7 @@ namespace pos.ClientDataAccess.DABase
 
         private static string KeyWhere(string table, DataRow row, List<object> values)
         {
-            DataRowVersion version = row.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Default;
+            DataRowVersion version = row.HasVersion(DataRowVersion.Original) ? DataRowVersion.Original : DataRowVersion.Default;
             List<string> terms = new List<string>();
             foreach (string key in SchemaDataSet.KeyOf(table))
             {
