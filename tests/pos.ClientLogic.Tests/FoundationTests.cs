@@ -71,6 +71,14 @@ namespace pos.ClientLogic.Tests
             row["storeid"] = "S02";
             Assert.True(bl.UpdateRow(row));
             Assert.Equal("C01", bl.GetCodeByStoreId("S02"));
+            row["storeid"] = "S05";
+            Assert.True(bl.UpdateRow(row));
+            DataRow added = Row(new tc_storeData(), "storeid", "S03", "storecode", "C03");
+            Assert.True(bl.InsertRow(added));
+            added["storeid"] = "S04";
+            Assert.True(bl.UpdateRow(added));
+            Assert.Equal("C03", bl.GetCodeByStoreId("S04"));
+            Assert.Null(bl.GetCodeByStoreId("S03"));
         }
 
         [Fact]

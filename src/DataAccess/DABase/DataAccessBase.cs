@@ -62,12 +62,12 @@ namespace pos.ClientDataAccess.DABase
 
         public bool InsertRow(DataRow row)
         {
-            return Write(() => InsertRow(TableName, row, "INSERT") > 0);
+            return Accept(row, Write(() => InsertRow(TableName, row, "INSERT") > 0));
         }
 
         public bool UpdateRow(DataRow row)
         {
-            return Write(() => UpdateRow(TableName, row) > 0);
+            return Accept(row, Write(() => UpdateRow(TableName, row) > 0));
         }
 
         public bool DeleteRow(DataRow row)
@@ -244,7 +244,7 @@ namespace pos.ClientDataAccess.DABase
 
         /// <summary>
         /// Updates the row's table columns, its key among them, in the row with the key it was
-        /// read with.
+        /// read or last written with.
         /// </summary>
         protected int UpdateRow(string table, DataRow row)
         {
@@ -268,6 +268,17 @@ namespace pos.ClientDataAccess.DABase
         {
             List<object> values = new List<object>();
             return Execute("DELETE FROM " + table + KeyWhere(table, row, values), values.ToArray());
+        }
+
+        /// <summary>
+        /// Once a row is written, its values become those it was read with, so that the next write
+        /// finds it by the key it now has in the database; a row in no table is left as it is.
+        /// </summary>
+        private static bool Accept(DataRow row, bool written)
+        {
+            if (written && row.RowState != DataRowState.Detached)
+                row.AcceptChanges();
+            return written;
         }
 
         private static string KeyWhere(string table, DataRow row, List<object> values)
