@@ -343,7 +343,7 @@ namespace pos.ClientLogic
                     }
                     else
                         strMaxRefno1 = iMaxRefno.ToString();
-                    return prefix + strMaxRefno1.ToString();
+                    return prefix + strMaxRefno1;
                 }
                 else//是第一条单号时
                 {
@@ -408,7 +408,7 @@ namespace pos.ClientLogic
                 }
                 else
                     strMaxRefno1 = iMaxRefno.ToString();
-                return prefix + strMaxRefno1.ToString();
+                return prefix + strMaxRefno1;
             }
         }
 
@@ -441,7 +441,6 @@ namespace pos.ClientLogic
                 if (ds == null || ds.Tables["td_saled"] == null)
                     return 0.0;
                 double sums = 0.00;
-                int count = ds.Tables["td_saled"].Rows.Count;
                 foreach (System.Data.DataRow dr in ds.Tables["td_saled"].Rows)
                 {
                     // Deleted rows are skipped because reading their fields would throw.
